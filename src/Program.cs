@@ -20,7 +20,7 @@ namespace ConsoleApp1
                     downloader.Headers.Add("a", "a");
                     try
                     {
-                        Uri uri = new Uri("https://downloads.example/app/ConsoleApp1.exe");
+                        Uri uri = new Uri(Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://downloads.example/app/ConsoleApp1.exe");
                         downloader.DownloadFile(uri, "temp_ConsoleApp1");
                         download_Completed();
                     }
