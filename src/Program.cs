@@ -27,6 +27,7 @@ namespace ConsoleApp1
                     catch (Exception e) 
                     {
                         Console.WriteLine(e.ToString());
+                        return;
                     }
                     
                 }
@@ -42,7 +43,7 @@ namespace ConsoleApp1
                 Process.Start("updater.exe", "temp_ConsoleApp1 ConsoleApp1.exe");
                 Process.GetCurrentProcess().Kill();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
     }
 }
